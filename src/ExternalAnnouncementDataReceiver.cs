@@ -10,8 +10,8 @@ namespace TaldeNex
     {
         HttpClient client;
 
-        private const String LIBRARY_URL = "https://library.campus.example/";
-        private const String ANNOUNCEMENTS_URL = "https://announcements.campus.example/";
+        private static readonly String LIBRARY_URL = System.Configuration.ConfigurationManager.AppSettings["LIBRARY_URL"];
+        private static readonly String ANNOUNCEMENTS_URL = System.Configuration.ConfigurationManager.AppSettings["ANNOUNCEMENTS_URL"];
 
         public List<String> photos64EncodedOfLibraryAnnouncements;
         public List<String[]> announcementsNamesAndURLs;

@@ -24,7 +24,7 @@ namespace TaldeNex
             this.Text = text;
         }
 
-        public void openSessionForMelrilorDers(string URL, string studentNumber, string password)
+        public void openSessionForEgeDers(string URL, string studentNumber, string password)
         {
             this.webBrowser.Navigate(URL);
 
@@ -67,6 +67,16 @@ namespace TaldeNex
             }
         }
 
+
+        // A link that would open a new window is handed to axBrowser_NewWindow with its address, which the
+        // browser shows as its status text while the link is followed.
+        private void webBrowser_NewWindow(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            object postData = null;
+            bool processed = false;
+            axBrowser_NewWindow(webBrowser.StatusText, 0, null, ref postData, null, ref processed);
+            e.Cancel = processed;
+        }
 
         // Fixes clicking on a link not refreshing the pages content.
         private void axBrowser_NewWindow(string URL, int Flags, string TargetFrameName, ref object PostData, string Headers, ref bool Processed)

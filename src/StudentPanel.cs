@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using UniversityAnnouncementsClassLibrary;
@@ -322,6 +323,50 @@ namespace TaldeNex    // 3 Windows Announcements
             browser.setFormText(title);
             browser.hideNavigationButtons();
             browser.Show();
+        }
+    }
+}
+
+namespace TaldeNex    // Database Announcements Lists
+{
+    public partial class StudentPanel : Form
+    {
+        // Fills the list with the given announcements, newest first. Each row carries title, date and content
+        // as its three subitems, which the display handlers read back.
+        private void addDatabaseAnnouncementsToListView(ListView listView, IQueryable<DUYURU> announcements)
+        {
+            listView.Items.Clear();
+            foreach (var announcement in announcements.OrderByDescending(announcement => announcement.Duyuru_tarihi).ToList())
+                listView.Items.Add(new ListViewItem(new string[] {
+                    announcement.Duyuru_basligi,
+                    announcement.Duyuru_tarihi.ToString("dd'/'MM'/'yyyy"),
+                    announcement.Duyuru_icerigi }));
+        }
+
+        // Announcements aimed at the student's department by the department's announcers.
+        private void setCareerAnnouncementsListView()
+        {
+            string department = accountContext.department;
+            addDatabaseAnnouncementsToListView(careerAnnouncementsListView, databaseContext.DUYURUs.Where(announcement =>
+                databaseContext.YONELIKs.Any(target => target.Duyuru_id == announcement.Duyuru_id && target.Bolum_ismi == department)
+                && databaseContext.BOLUM_DUYURUCUSU.Any(announcer => announcer.Kimlik_numarasi == announcement.Kimlik_numarasi)));
+        }
+
+        // Announcements aimed at the student's faculty.
+        private void setFacultyAnnouncementsListView()
+        {
+            string faculty = accountContext.faculty;
+            addDatabaseAnnouncementsToListView(facultyAnnouncementsListView, databaseContext.DUYURUs.Where(announcement =>
+                databaseContext.YONELIKs.Any(target => target.Duyuru_id == announcement.Duyuru_id && target.Fakulte_ismi == faculty)));
+        }
+
+        // Announcements aimed at the student's department by the student affairs office.
+        private void setStudentAffairsAnnouncementsListView()
+        {
+            string department = accountContext.department;
+            addDatabaseAnnouncementsToListView(studentAffairsAnnouncementsListView, databaseContext.DUYURUs.Where(announcement =>
+                databaseContext.YONELIKs.Any(target => target.Duyuru_id == announcement.Duyuru_id && target.Bolum_ismi == department)
+                && databaseContext.OGRENCI_ISLERI_DUYURUCUSU.Any(announcer => announcer.Kimlik_numarasi == announcement.Kimlik_numarasi)));
         }
     }
 }
