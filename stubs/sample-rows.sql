@@ -26,7 +26,7 @@ INSERT INTO "DUYURU" ("Duyuru_id", "Duyuru_basligi", "Duyuru_icerigi", "Duyuru_t
     (4, 'Mühendislik haftası', '<p>Mühendislik haftası etkinlikleri konferans salonunda başlıyor.</p>', '2026-11-10 11:00', 22222222220),
     (5, 'Fen Fakültesi seminerleri', '<p>Fen Fakültesi seminer programı yayımlandı.</p>', '2026-10-25 15:00', 66666666660),
     (6, 'Ders kayıt takvimi', '<p>Bahar dönemi ders kayıtları 2 Şubat''ta başlar.</p>', '2026-12-01 08:00', 33333333330);
-SELECT setval(pg_get_serial_sequence('"DUYURU"', 'Duyuru_id'), 6);
+ALTER TABLE "DUYURU" ALTER COLUMN "Duyuru_id" RESTART WITH 7;
 
 INSERT INTO "YONELIK" ("Duyuru_id", "Bolum_ismi", "Fakulte_ismi") VALUES
     (1, 'Bilgisayar Mühendisliği', NULL),

@@ -19,6 +19,7 @@ namespace PostgreSqlStandIn
     <Type Name=""bool"" PrimitiveTypeKind=""Boolean"" />
     <Type Name=""text"" PrimitiveTypeKind=""String"">
       <FacetDescriptions>
+        <MaxLength DefaultValue=""1073741823"" Constant=""true"" />
         <Unicode DefaultValue=""true"" Constant=""true"" />
         <FixedLength DefaultValue=""false"" Constant=""true"" />
       </FacetDescriptions>
