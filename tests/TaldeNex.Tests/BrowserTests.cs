@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+using NUnit.Framework;
+using static TaldeNex.Tests.FormDriver;
+
+namespace TaldeNex.Tests
+{
+    public class BrowserTests
+    {
+        [TearDown]
+        public void CloseForms() => CloseAll();
+
+        private static void WaitForPage(WebBrowser browser) =>
+            WaitUntil(() => browser.ReadyState == WebBrowserReadyState.Complete, "the page");
+
+        [Test]
+        public void BrowserContentIsTheGivenHtmlFollowedByTheStyle()
+        {
+            var browser = new InternetBrowser();
+            browser.setBrowserContent("<h1>Başlık</h1><p>İçerik</p>");
+            StringAssert.StartsWith("<h1>Başlık</h1><p>İçerik</p><style>", browser.webBrowser.Document.Body.InnerHtml);
+            StringAssert.Contains("İçerik", browser.webBrowser.Document.Body.InnerText);
+        }
+
+        [Test]
+        public void EditorPreviewShowsTitleDateAndContent()
+        {
+            var editor = new EditAnnouncement("11111111110", "Career", "Bilgisayar Mühendisliği", "1", "Eski başlık", "<p>Eski içerik</p>", new DateTime(2026, 10, 5));
+            editor.Show();
+            Field<TextBox>(editor, "announcementTitleTextBox").Text = "Yeni başlık";
+            Field<RichTextBox>(editor, "announcementContentRichTextBox").Text = "<p>Yeni içerik</p>";
+            Field<Button>(editor, "displayAnnouncementContentButton").PerformClick();
+            var body = Field<WebBrowser>(editor, "announcementContentWebBrowserDisplayer").Document.Body.InnerHtml;
+            StringAssert.StartsWith("<h1>Yeni başlık</h1><h5>" + Field<DateTimePicker>(editor, "announcementDateTimePicker").Text + "</h5><p>Yeni içerik</p>", body);
+        }
+    }
+}
