@@ -5,6 +5,7 @@ using static TaldeNex.Tests.FormDriver;
 
 namespace TaldeNex.Tests
 {
+    [Order(2)]
     public class BrowserTests
     {
         [TearDown]

@@ -4,6 +4,7 @@ using static TaldeNex.Tests.FormDriver;
 
 namespace TaldeNex.Tests
 {
+    [Order(1)]
     public class LoginTests
     {
         [TearDown]

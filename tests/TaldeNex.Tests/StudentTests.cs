@@ -6,6 +6,7 @@ using static TaldeNex.Tests.FormDriver;
 
 namespace TaldeNex.Tests
 {
+    [Order(4)]
     public class StudentTests
     {
         [TearDown]
