@@ -19,7 +19,7 @@ if ! su postgres -c "$pgbin/pg_ctl -D $pgdata status" >/dev/null 2>&1; then
     su postgres -c "$pgbin/pg_ctl -D $pgdata -o '-p 5499 -k /tmp -c listen_addresses=127.0.0.1' -l $pgdata/server.log -w start" >/dev/null
 fi
 if [ "$1" = "--fresh" ]; then
-    $psql -c 'DROP DATABASE IF EXISTS duyuru'
+    $psql -c 'DROP DATABASE IF EXISTS duyuru WITH (FORCE)'
 fi
 if ! $psql -d duyuru -c '' 2>/dev/null; then
     $psql -c 'CREATE DATABASE duyuru'

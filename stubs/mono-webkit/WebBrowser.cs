@@ -1,7 +1,7 @@
 // Stand-in browser engine for Mono's WebBrowser control, which has no engine on these machines. Mono loads it
 // when MONO_BROWSER_ENGINE=webkit. It fetches pages over HTTP with the cookies of the WinINet stand-in, keeps
 // the page as a document (parsed by HtmlAgilityPack) whose elements can be found, read and changed, submits
-// forms, walks the history and shows the page's text, with its links and buttons, inside the control.
+// forms, walks the history and shows the page's text, with its links and buttons above it, inside the control.
 // It runs no scripts and draws no layout; members that the program doesn't reach throw NotSupportedException.
 using System;
 using System.Collections.Generic;
@@ -30,7 +30,8 @@ namespace Mono.WebKit
 
         private Control host;
         private Panel view;
-        private LinkLabel text;
+        private Label text;
+        private FlowLayoutPanel links;
         private Document document;
         private readonly List<string> history = new List<string>();
         private int position = -1;
@@ -39,10 +40,11 @@ namespace Mono.WebKit
         {
             host = Control.FromHandle(handle);
             view = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.White };
-            text = new LinkLabel { AutoSize = true, Location = new Point(8, 8), MaximumSize = new Size(Math.Max(width - 32, 200), 0) };
-            text.LinkClicked += (sender, e) => ((Element)e.Link.LinkData).Follow();
+            text = new Label { AutoSize = true, Location = new Point(8, 8), MaximumSize = new Size(Math.Max(width - 32, 200), 0) };
+            links = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, BackColor = Color.White };
             view.Controls.Add(text);
             host.Controls.Add(view);
+            host.Controls.Add(links);
             return true;
         }
 
@@ -158,14 +160,18 @@ namespace Mono.WebKit
             LoadFinished?.Invoke(this, new LoadFinishedEventArgs(url));
         }
 
-        // Shows the page's text; its links and buttons are the label's links.
+        // Shows the page's text, and its links and buttons above it.
         internal void Redraw()
         {
-            var links = new List<Tuple<int, int, Element>>();
-            text.Text = document.Text(links);
-            text.Links.Clear();
-            foreach (var link in links.Where(link => link.Item2 > 0))
-                text.Links.Add(link.Item1, link.Item2, link.Item3);
+            var found = new List<Tuple<int, int, Element>>();
+            text.Text = document.Text(found);
+            links.Controls.Clear();
+            foreach (var link in found.Where(link => link.Item2 > 0))
+            {
+                var label = new LinkLabel { AutoSize = true, Text = text.Text.Substring(link.Item1, link.Item2).Trim() };
+                label.LinkClicked += (sender, e) => link.Item3.Follow();
+                links.Controls.Add(label);
+            }
             view.AutoScrollPosition = Point.Empty;
         }
 
