@@ -46,6 +46,7 @@ namespace TaldeNex
             // 
             // announcementDateTimePicker
             // 
+            this.announcementDateTimePicker.CustomFormat = "dd/MM/yyyy";
             this.announcementDateTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.announcementDateTimePicker.Location = new System.Drawing.Point(124, 76);
             this.announcementDateTimePicker.Name = "announcementDateTimePicker";

@@ -32,7 +32,7 @@ namespace TaldeNex.Tests
             Field<RichTextBox>(editor, "announcementContentRichTextBox").Text = "<p>Yeni içerik</p>";
             Field<Button>(editor, "displayAnnouncementContentButton").PerformClick();
             var body = Field<WebBrowser>(editor, "announcementContentWebBrowserDisplayer").Document.Body.InnerHtml;
-            StringAssert.StartsWith("<h1>Yeni başlık</h1><h5>" + Field<DateTimePicker>(editor, "announcementDateTimePicker").Text + "</h5><p>Yeni içerik</p>", body);
+            StringAssert.StartsWith("<h1>Yeni başlık</h1><h5>05/10/2026</h5><p>Yeni içerik</p>", body);
         }
     }
 }
