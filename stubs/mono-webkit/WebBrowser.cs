@@ -181,12 +181,12 @@ namespace Mono.WebKit
         }
 
         // A link that asks for a new window: the address is shown as the status text, then the control is asked
-        // whether it opens the window itself; if it doesn't, the link is followed here.
+        // for the new window. This engine makes no windows of its own, so a link the control doesn't take stays
+        // unopened.
         internal void OpenNewWindow(string url)
         {
             StatusChanged?.Invoke(this, new StatusChangedEventArgs(url, 0));
-            if (CreateNewWindow == null || !CreateNewWindow(this, new CreateNewWindowEventArgs(false)))
-                Open(url, null, true);
+            CreateNewWindow?.Invoke(this, new CreateNewWindowEventArgs(false));
         }
 
         public event LoadStartedEventHandler LoadStarted;
