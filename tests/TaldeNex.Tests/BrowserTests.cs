@@ -11,9 +11,6 @@ namespace TaldeNex.Tests
         [TearDown]
         public void CloseForms() => CloseAll();
 
-        private static void WaitForPage(WebBrowser browser) =>
-            WaitUntil(() => browser.ReadyState == WebBrowserReadyState.Complete, "the page");
-
         [Test]
         public void BrowserContentIsTheGivenHtmlFollowedByTheStyle()
         {
@@ -21,6 +18,15 @@ namespace TaldeNex.Tests
             browser.setBrowserContent("<h1>Başlık</h1><p>İçerik</p>");
             StringAssert.StartsWith("<h1>Başlık</h1><p>İçerik</p><style>", browser.webBrowser.Document.Body.InnerHtml);
             StringAssert.Contains("İçerik", browser.webBrowser.Document.Body.InnerText);
+        }
+
+        [Test]
+        public void EgeDersSessionLeavesAPageWithoutItsLoginFormAsLoaded()
+        {
+            var browser = new InternetBrowser();
+            browser.openSessionForEgeDers(System.Configuration.ConfigurationManager.AppSettings["LIBRARY_URL"], "05170000001", "sifre1");
+            Assert.AreEqual(WebBrowserReadyState.Complete, browser.webBrowser.ReadyState);
+            Assert.AreEqual("Kütüphane", browser.webBrowser.Document.Title);
         }
 
         [Test]
