@@ -3,7 +3,7 @@ CREATE TABLE "DUYURUCU" (
     "Kimlik_numarasi" bigint PRIMARY KEY,
     "Ad" text NOT NULL,
     "Soyad" text NOT NULL,
-    "Sifre" text NOT NULL
+    "Sifre" text NOT NULL -- "iterations:salt:hash", salt and PBKDF2 (HMAC-SHA256) hash in Base64
 );
 
 CREATE TABLE "DUYURU" (

@@ -162,6 +162,24 @@ namespace TaldeNex {
         }
 
         /// <summary>
+        /// Checks a typed password against an announcer's stored one, kept as "iterations:salt:hash": the salt and
+        /// the PBKDF2 (HMAC-SHA256) hash of the password in Base64.
+        /// </summary>
+        private static bool isPasswordCorrect(string password, string storedPassword) {
+            string[] parts = storedPassword.Split(':');
+            if (parts.Length != 3)
+                return false;
+            byte[] storedHash = System.Convert.FromBase64String(parts[2]);
+            using (var pbkdf2 = new Rfc2898DeriveBytes(password, System.Convert.FromBase64String(parts[1]), int.Parse(parts[0]), HashAlgorithmName.SHA256)) {
+                byte[] typedHash = pbkdf2.GetBytes(storedHash.Length);
+                int difference = 0;
+                for (int i = 0; i < storedHash.Length; i++)
+                    difference |= storedHash[i] ^ typedHash[i];
+                return difference == 0;
+            }
+        }
+
+        /// <summary>
         /// The procedure is executed after closing the opened panel; the user is logged out from the system. This
         /// procedures writes the default values and then shows the Login Panel.
         /// </summary>
@@ -190,8 +208,9 @@ namespace TaldeNex {
                 isAccountThere = await studentAccountContext.login(userIDTextBox.Text, userPasswordTextBox.Text);
             } else {
                 try {
-                    isAccountThere = databaseContext.DUYURUCUs.Where(announcer => announcer.Kimlik_numarasi.ToString().Equals(userIDTextBox.Text)
-                    && announcer.Sifre.Equals(userPasswordTextBox.Text)).Select(announcer => 1).Count() == 1;                    
+                    var storedPassword = databaseContext.DUYURUCUs.Where(announcer => announcer.Kimlik_numarasi.ToString().Equals(userIDTextBox.Text))
+                    .Select(announcer => announcer.Sifre).SingleOrDefault();
+                    isAccountThere = storedPassword != null && isPasswordCorrect(userPasswordTextBox.Text, storedPassword);
                 } catch (System.Exception ex) {
                     MessageBox.Show("Uygulamanın DUYURU veritabana erişim sağlanamamıştır...");
                 }                

@@ -1,12 +1,13 @@
 -- Sample rows for the announcement database (a stand-in for the university's data): announcers of every
--- kind, the departments of the campus stand-in's students, and announcements aimed at them.
+-- kind, the departments of the campus stand-in's students, and announcements aimed at them. The announcers'
+-- passwords, in order: bolum123, bolum456, fakulte123, fakulte456, ogrenci123, yok123.
 INSERT INTO "DUYURUCU" ("Kimlik_numarasi", "Ad", "Soyad", "Sifre") VALUES
-    (11111111110, 'Ayşe', 'Yılmaz', 'bolum123'),
-    (55555555550, 'Elif', 'Şahin', 'bolum456'),
-    (22222222220, 'Mehmet', 'Demir', 'fakulte123'),
-    (66666666660, 'Burak', 'Öztürk', 'fakulte456'),
-    (33333333330, 'Zeynep', 'Kaya', 'ogrenci123'),
-    (44444444440, 'Ali', 'Çelik', 'yok123');
+    (11111111110, 'Ayşe', 'Yılmaz', '100000:JsWUwVZ7BciP1tklDzpAKw==:JB5tVWWN0WmUyfs9TPT+K5choBrHnc8Akn8EWu0bqSQ='),
+    (55555555550, 'Elif', 'Şahin', '100000:2VZwKt9Fv8ogz7RZ5lFNAA==:CaV5eQNb9bakTN31yOMwo/BGKCbD+k2LaPPynEGt51s='),
+    (22222222220, 'Mehmet', 'Demir', '100000:jCO6IFkDF4JaNaO/yp6xAQ==:ro3DMwLtvP046v2MNLvuzMkZAAmSzrT4gDnx9TNofOE='),
+    (66666666660, 'Burak', 'Öztürk', '100000:RttcpmUzqe+s+efeA6M/Ow==:EGtLFSpbTJcCVIBtSYNL8HUpgUIll1qd4DpV0JhFF+E='),
+    (33333333330, 'Zeynep', 'Kaya', '100000:tw6IomRrlt/q3y+Bpj2cwQ==:oBuWhjtOQNdVVIXuEEvdaNhrzPUTYgkkhHoRnJwJs4Q='),
+    (44444444440, 'Ali', 'Çelik', '100000:MN6Lg1qIuKTNDZfrUekNNQ==:AMCBn/kT4kodAf9ZzPZIzTEiD1/R8QC0NN+c5LXkzRs=');
 
 INSERT INTO "BOLUM" ("Bolum_ismi") VALUES
     ('Bilgisayar Mühendisliği'), ('Elektrik-Elektronik Mühendisliği'), ('Matematik'), ('Fizik');
