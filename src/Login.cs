@@ -68,7 +68,7 @@ namespace TaldeNex {
                 userPasswordTextBox.UseSystemPasswordChar = true;
                 userPasswordTextBox.Text = unprotectPassword(Settings.Default.studentPassword);
                 rememberMeCheckBox.Checked = true;
-                loginButton.PerformClick();
+                loginButton_Click(loginButton, System.EventArgs.Empty);
             } else {
                 loginTypeComboBox.SelectedIndex = 0;
                 comboBoxStarterValue = loginTypeComboBox.Text;
@@ -192,7 +192,7 @@ namespace TaldeNex {
         }
 
         /// <summary>
-        /// Login Button: Besides the user's click, the Load procedure fires it when 'remember me' is set, so the
+        /// Login Button: Besides the user's click, the Load procedure calls it when 'remember me' is set, so the
         /// student is logged in automatically.
         /// 
         /// Type: The method checks the login type which be entered by user. Their panels are opening by their ids and
