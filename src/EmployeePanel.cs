@@ -165,7 +165,8 @@ namespace TaldeNex
 
                     // Finds the appropriate record in the database by id information and deletes it.
                     var selectedAnnouncement = databaseContext.DUYURUs.Where(announcement => announcement.Duyuru_id.ToString().Equals(selectedID)).FirstOrDefault();
-                    databaseContext.DUYURUs.Remove(selectedAnnouncement);
+                    if (selectedAnnouncement != null)
+                        databaseContext.DUYURUs.Remove(selectedAnnouncement);
                     // The grid row is removed only after SaveChanges returns. If saving throws,
                     // the list still shows the row.
                     databaseContext.SaveChanges();
@@ -180,10 +181,10 @@ namespace TaldeNex
                 String announcementID = announcementsDataGridView.Rows[e.RowIndex].Cells["announcementID"].Value.ToString();
                 String announcementTitle = announcementsDataGridView.Rows[e.RowIndex].Cells["announcementTitle"].Value.ToString();
                 String announcementContent = announcementsDataGridView.Rows[e.RowIndex].Cells["announcementContent"].Value.ToString();
-                // The date comes back from the "dd/MM/yyyy" text shown in the grid and is parsed
-                // with the current culture. Any time of day the announcement had is not carried
-                // over to the edit form.
-                DateTime announcementDate = DateTime.Parse(announcementsDataGridView.Rows[e.RowIndex].Cells["announcementDate"].Value.ToString());
+                // The date comes back from the "dd/MM/yyyy" text shown in the grid, parsed in that
+                // same format whatever the machine's culture. Any time of day the announcement had
+                // is not carried over to the edit form.
+                DateTime announcementDate = DateTime.ParseExact(announcementsDataGridView.Rows[e.RowIndex].Cells["announcementDate"].Value.ToString(), "dd'/'MM'/'yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                 // Opens a screen to edit the announcement.
                 EditAnnouncement editForm = new EditAnnouncement(employeeIdentityNumberLabel.Text, employeeType, EmployeeField.Text, announcementID, announcementTitle, announcementContent, announcementDate);

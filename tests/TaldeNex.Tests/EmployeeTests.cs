@@ -161,7 +161,11 @@ namespace TaldeNex.Tests
             AddAnnouncement(22222222220, "Seminer salonu", new DateTime(2026, 12, 3, 10, 0, 0));
             SignIn("22222222220", "fakulte123");
             var panel = OpenForm<EmployeePanel>();
-            ClickCell(panel, "announcementEdit", "Seminer salonu");
+            // On a machine that writes the month first, the grid's "03/12/2026" still reads as 3 December.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try { ClickCell(panel, "announcementEdit", "Seminer salonu"); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
             var editor = OpenForm<EditAnnouncement>();
             Assert.AreEqual("Duyuru Düzenle & Paylaş", editor.Text);
             Assert.AreEqual("Seminer salonu", Field<TextBox>(editor, "announcementTitleTextBox").Text);
