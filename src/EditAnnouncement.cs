@@ -117,9 +117,14 @@ namespace TaldeNex
         private void publishEditedAnnouncement()
         {
             // The id is compared as a string, so editedAnnouncementID must match Duyuru_id's
-            // ToString form exactly. If no row matches, selectedAnnouncement is null and the next
-            // line throws.
+            // ToString form exactly. If no row matches (the announcement was deleted meanwhile),
+            // the error is shown and nothing is saved.
             DUYURU selectedAnnouncement = databaseContext.DUYURUs.SingleOrDefault(d => d.Duyuru_id.ToString().Equals(editedAnnouncementID));
+            if (selectedAnnouncement == null)
+            {
+                displayErrorMessage("Düzenlenen duyuru artık bulunmuyor.");
+                return;
+            }
             selectedAnnouncement.Duyuru_basligi = announcementTitleTextBox.Text;
             selectedAnnouncement.Duyuru_icerigi = announcementContentRichTextBox.Text;
             selectedAnnouncement.Duyuru_tarihi = announcementDateTimePicker.Value;
@@ -197,9 +202,10 @@ namespace TaldeNex
             }
             catch (Exception exception)
             {
-                // This assumes a two-level inner exception chain. An exception with a shallower
-                // chain throws here instead of being shown.
-                displayErrorMessage(exception.InnerException.InnerException.Message);
+                while (exception.InnerException != null)
+                    exception = exception.InnerException;
+
+                displayErrorMessage(exception.Message);
             }
             finally
             {
@@ -252,7 +258,8 @@ namespace TaldeNex
         private void publishAnnouncementButton_Click(object sender, EventArgs e)
         {
             // Each publish uses a fresh context, so a failed SaveChanges leaves no pending
-            // entities that a retry would save twice.
+            // entities that a retry would save twice. The previous click's context is released.
+            databaseContext?.Dispose();
             databaseContext = getNewDatabaseContextInstance();
 
             // An empty or null announcement id means the form was opened through the
