@@ -27,8 +27,9 @@ namespace TaldeNex
         public async Task<String> getPageAsString(string URL)
         {
             // The header goes on the shared client, so it applies to every later request,
-            // including the image downloads.
-            client.DefaultRequestHeaders.TryAddWithoutValidation("User-Agent", "PostmanRuntime/7.28.3");
+            // including the image downloads. It is added once, not again on every call.
+            if (!client.DefaultRequestHeaders.Contains("User-Agent"))
+                client.DefaultRequestHeaders.TryAddWithoutValidation("User-Agent", "PostmanRuntime/7.28.3");
             var result = await client.GetAsync(URL);
             String informationHtml;
 

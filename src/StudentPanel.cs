@@ -220,7 +220,9 @@ namespace TaldeNex    // 'libraryAnnouncementsPictureBox' Part
                 byte[] bytes = Convert.FromBase64String(externalAnnouncementDataReceiver.photos64EncodedOfLibraryAnnouncements[counterOflibraryAnnouncementsPicutres]);
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(bytes))
                 {
+                    Image previousImage = libraryAnnouncementsPictureBox.Image;
                     libraryAnnouncementsPictureBox.Image = Image.FromStream(ms);
+                    previousImage?.Dispose();
                 }
                 // Advances the index and wraps it by the current photo count. With 3 photos it
                 // goes 0→1→2→0. The designer sets the timer interval to 3000 ms, so each picture
