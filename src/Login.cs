@@ -167,8 +167,6 @@ namespace TaldeNex {
         /// </summary>
         private static bool isPasswordCorrect(string password, string storedPassword) {
             string[] parts = storedPassword.Split(':');
-            if (parts.Length != 3)
-                return false;
             byte[] storedHash = System.Convert.FromBase64String(parts[2]);
             using (var pbkdf2 = new Rfc2898DeriveBytes(password, System.Convert.FromBase64String(parts[1]), int.Parse(parts[0]), HashAlgorithmName.SHA256)) {
                 byte[] typedHash = pbkdf2.GetBytes(storedHash.Length);
