@@ -128,12 +128,12 @@ namespace TaldeNex
             selectedAnnouncement.Duyuru_basligi = announcementTitleTextBox.Text;
             selectedAnnouncement.Duyuru_icerigi = announcementContentRichTextBox.Text;
             selectedAnnouncement.Duyuru_tarihi = announcementDateTimePicker.Value;
-            bool IsSucceed = false;
+            bool isSucceed = false;
 
             try
             {
                 databaseContext.SaveChanges();
-                IsSucceed = true;
+                isSucceed = true;
             }
             catch (Exception exception)
             {
@@ -148,7 +148,7 @@ namespace TaldeNex
             {
                 // The success dialog closes the form, so it runs only after a save that did not
                 // throw.
-                if (IsSucceed)
+                if (isSucceed)
                     displaySuccessMessageAndClose("Duyuru başarıyla güncellendi!");
             }
         }
@@ -161,11 +161,11 @@ namespace TaldeNex
             // announcement is still saved and reported as shared.
             if (employeeField.Equals("Career"))
             {
-                YONELIK annoucenementbyCareer = new YONELIK();
-                annoucenementbyCareer.Duyuru_id = announcementID;
-                annoucenementbyCareer.Bolum_ismi = employeeSubField;
+                YONELIK announcementByCareer = new YONELIK();
+                announcementByCareer.Duyuru_id = announcementID;
+                announcementByCareer.Bolum_ismi = employeeSubField;
 
-                databaseContext.YONELIKs.Add(annoucenementbyCareer);
+                databaseContext.YONELIKs.Add(announcementByCareer);
             }
             else if(employeeField.Equals("Faculty"))
             {

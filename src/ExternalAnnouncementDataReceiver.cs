@@ -52,11 +52,11 @@ namespace TaldeNex
                 // text starts at the image path and ends at its closing quote.
                 informationHtml = informationHtml.Substring(indexOfImageHTMLBlock + 28 + 8);
                 // If no quote follows, IndexOf returns -1 and Substring throws.
-                String imageURLPrefix = informationHtml.Substring(0, informationHtml.IndexOf('"'));
+                String imagePath = informationHtml.Substring(0, informationHtml.IndexOf('"'));
                 // The image path is taken as relative to the library site root and downloaded with
                 // the same client.
-                var reSize = await client.GetByteArrayAsync(LIBRARY_URL + imageURLPrefix);
-                photos64EncodedOfLibraryAnnouncements.Add(Convert.ToBase64String(reSize));
+                var photoBytes = await client.GetByteArrayAsync(LIBRARY_URL + imagePath);
+                photos64EncodedOfLibraryAnnouncements.Add(Convert.ToBase64String(photoBytes));
                 indexOfImageHTMLBlock = informationHtml.IndexOf("d-block w-100 img-responsive");
             }
 

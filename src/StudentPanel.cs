@@ -209,7 +209,7 @@ namespace TaldeNex    // 'libraryAnnouncementsPictureBox' Part
     public partial class StudentPanel : Form
     {
         // Index of the library announcement picture being displayed
-        int counterOflibraryAnnouncementsPicutres = 0;
+        int counterOfLibraryAnnouncementsPictures = 0;
 
         private void LibraryAnnouncementsPicturesTimer_Tick(object sender, EventArgs e)
         {
@@ -217,7 +217,7 @@ namespace TaldeNex    // 'libraryAnnouncementsPictureBox' Part
             if (externalAnnouncementDataReceiver.photos64EncodedOfLibraryAnnouncements.Count > 0)
             {
                 // Transform base 64 string to image format
-                byte[] bytes = Convert.FromBase64String(externalAnnouncementDataReceiver.photos64EncodedOfLibraryAnnouncements[counterOflibraryAnnouncementsPicutres]);
+                byte[] bytes = Convert.FromBase64String(externalAnnouncementDataReceiver.photos64EncodedOfLibraryAnnouncements[counterOfLibraryAnnouncementsPictures]);
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(bytes))
                 {
                     Image previousImage = libraryAnnouncementsPictureBox.Image;
@@ -227,7 +227,7 @@ namespace TaldeNex    // 'libraryAnnouncementsPictureBox' Part
                 // Advances the index and wraps it by the current photo count. With 3 photos it
                 // goes 0→1→2→0. The designer sets the timer interval to 3000 ms, so each picture
                 // stays for 3 seconds.
-                counterOflibraryAnnouncementsPicutres = (++counterOflibraryAnnouncementsPicutres) % externalAnnouncementDataReceiver.photos64EncodedOfLibraryAnnouncements.Count;
+                counterOfLibraryAnnouncementsPictures = (++counterOfLibraryAnnouncementsPictures) % externalAnnouncementDataReceiver.photos64EncodedOfLibraryAnnouncements.Count;
             }
         }
 
